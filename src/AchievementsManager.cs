@@ -82,10 +82,15 @@ public class AchievementsManager : MonoBehaviour
     /// <summary>
     /// INSTANCE is assigned in Start, so other scripts that reach it during Awake, or before this
     /// Start runs, find it still null. DontDestroyOnLoad keeps this object and its popup references
-    /// alive across scenes.
+    /// alive across scenes; the copy that a later load of the scene brings is destroyed.
     /// </summary>
     void Start()
     {
+        if (INSTANCE && INSTANCE != this)
+        {
+            Destroy(gameObject);
+            return;
+        }
         INSTANCE = this;
         DontDestroyOnLoad(gameObject);
         InitializeUnityAds();
